@@ -770,7 +770,7 @@ public class Entry_results : MonoBehaviour
     }
 
     /// <summary>
-    /// The input field is 1-based and converted to a 0-based number for the search. int.Parse
+    /// The input field holds the game number as GetGameNumber() gives it, starting at 1. int.Parse
     /// throws when the field is empty or not a number.
     /// </summary>
     public void Load_values()
@@ -778,7 +778,6 @@ public class Entry_results : MonoBehaviour
         btn_finnish.gameObject.SetActive(false);
         int game_number = 0;
         game_number = int.Parse(inputField_numberOfGame.text);
-        game_number = game_number - 1;
         Game gm = new Game();
         List<Game> gms = new List<Game>();
         gms = gm.LoadAllGames();
@@ -786,8 +785,7 @@ public class Entry_results : MonoBehaviour
     }
 
     /// <summary>
-    /// Unlike the parameterless overload, gameNumber is passed on as it is, with no -1. It must
-    /// already match GetGameNumber() of a saved game.
+    /// gameNumber is passed on as it is. It must already match GetGameNumber() of a saved game.
     /// </summary>
     public void Load_values(int gameNumber)
     {

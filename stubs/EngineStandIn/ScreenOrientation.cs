@@ -1,0 +1,9 @@
+// Stand-in for UnityEngine.ScreenOrientation.
+namespace UnityEngine
+{
+    public enum ScreenOrientation
+    {
+        AutoRotation,
+        Portrait
+    }
+}
