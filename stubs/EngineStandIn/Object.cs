@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Object: the base of every GameObject and component, with Instantiate.
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -14,9 +15,9 @@ namespace UnityEngine
         {
             Dictionary<object, object> copies = new Dictionary<object, object>();
             GameObject copy = Copy(original, copies);
-            foreach (object item in copies.Values)
+            foreach (Component item in copies.Values.OfType<Component>())
             {
-                for (System.Type type = item.GetType(); item is Component && type != typeof(Component); type = type.BaseType)
+                for (System.Type type = item.GetType(); type != typeof(Component); type = type.BaseType)
                 {
                     foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
                     {
