@@ -64,35 +64,45 @@ public class SceneRunner
     }
 
     /// <summary>
-    /// Runs one command. An exception of a script is printed and the program goes on, as the
-    /// engine logs it.
+    /// Runs one command, then one frame. An exception of a script is printed and the program goes
+    /// on, as the engine logs it.
     /// </summary>
     public void Execute(string line)
     {
+        Safely(() => Command(line));
+        Safely(Frame);
+    }
+
+    private void Safely(Action action)
+    {
         try
         {
-            string[] words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
-            if (words.Length == 1 && words[0] == "show")
-            {
-                Show();
-            }
-            else if (words.Length == 3 && words[2].StartsWith("="))
-            {
-                TypeInto(Find(words[0]), words[1], words[2].Substring(1).Trim());
-            }
-            else if (words.Length >= 2)
-            {
-                Click(Find(words[0]), words[1], words.Length == 3 ? words[2] : null);
-            }
-            else if (words.Length == 1)
-            {
-                throw new ArgumentException("unknown command: " + line);
-            }
-            Frame();
+            action();
         }
         catch (Exception e)
         {
             output.WriteLine("Error: " + (e.InnerException ?? e).Message);
+        }
+    }
+
+    private void Command(string line)
+    {
+        string[] words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 1 && words[0] == "show")
+        {
+            Show();
+        }
+        else if (words.Length == 3 && words[2].StartsWith("="))
+        {
+            TypeInto(Find(words[0]), words[1], words[2].Substring(1).Trim());
+        }
+        else if (words.Length >= 2)
+        {
+            Click(Find(words[0]), words[1], words.Length == 3 ? words[2] : null);
+        }
+        else if (words.Length == 1)
+        {
+            throw new ArgumentException("unknown command: " + line);
         }
     }
 
