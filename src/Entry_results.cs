@@ -126,11 +126,11 @@ public class Entry_results : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Read-only mode shows a saved game. It returns before FillButtons, so the per-player
-        // lists stay unset in this mode. Only paths that don't use them, such as loading and going
-        // back, should run here.
+        // Read-only mode shows a saved game. The per-player lists are built here too, for the
+        // test fill, which shows the finish button again.
         if (appManager.LoadPrefsReadOnly() == 1) //pro čtení
         {
+            FillButtons();
             // The finish button is hidden so a game that was reopened can't be saved again as a
             // new one.
             btn_finnish.gameObject.SetActive(false);
@@ -797,14 +797,17 @@ public class Entry_results : MonoBehaviour
     }
 
     /// <summary>
-    /// The game number must exist in gms, because the index from GetIndexOfGame is used directly
-    /// and no case handles -1. The saved game must also hold at least four GamePlayed entries, read
-    /// in order as players 1-4.
+    /// A game number that is not in gms leaves the sheet as it is. The saved game must hold at
+    /// least four GamePlayed entries, read in order as players 1-4.
     /// </summary>
     public void Load_values_partial(List<Game> gms, int gameNum)
     {
         //najdi danou hru mezi vsemi hry
         int index = GetIndexOfGame(gms, gameNum);
+        if (index == -1)
+        {
+            return;
+        }
         //zjisti od kdy do kdy hra byla
         timeStart = gms[index].GetTimeStart();
         dateStart = gms[index].GetDateStart();

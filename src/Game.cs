@@ -15,10 +15,10 @@ public class Game
     public Game()
     {
         DateTime timeStamp = DateTime.Now;
-        this.dateStart = "" + timeStamp.Hour + ":" + timeStamp.Minute;
-        this.timeStart = "" + timeStamp.Year + "." + timeStamp.Month + "." + timeStamp.Day;
-        this.dateEnd = "" + timeStamp.Hour + ":" + timeStamp.Minute;
-        this.timeEnd = "" + timeStamp.Year + "." + timeStamp.Month + "." + timeStamp.Day;
+        this.timeStart = "" + timeStamp.Hour + ":" + timeStamp.Minute;
+        this.dateStart = "" + timeStamp.Year + "." + timeStamp.Month + "." + timeStamp.Day;
+        this.timeEnd = "" + timeStamp.Hour + ":" + timeStamp.Minute;
+        this.dateEnd = "" + timeStamp.Year + "." + timeStamp.Month + "." + timeStamp.Day;
         this.GamesPlayed = new List<GamePlayed>();
         this.gameNumber = 0;
     }
@@ -248,10 +248,10 @@ public class Game
         // The sums and the total are not read back; the setters recompute them.
         GamePlayed gamePlayed = new GamePlayed();
 
-        gamePlayed.SetTimeStart(str[5]);
-        gamePlayed.SetDateStart(str[6]);
-        gamePlayed.SetTimeEnd(str[7]);
-        gamePlayed.SetDateEnd(str[8]);
+        gamePlayed.SetDateEnd(str[5]);
+        gamePlayed.SetTimeEnd(str[6]);
+        gamePlayed.SetDateStart(str[7]);
+        gamePlayed.SetTimeStart(str[8]);
         // Each block overwrites the game duration, so the value from the last block is the one
         // kept.
         game.gameDurationMinutes = int.Parse(str[9]);
@@ -282,10 +282,10 @@ public class Game
 
         gamePlayed = new GamePlayed();
 
-        gamePlayed.SetTimeStart(str[34]);
-        gamePlayed.SetDateStart(str[35]);
-        gamePlayed.SetTimeEnd(str[36]);
-        gamePlayed.SetDateEnd(str[37]);
+        gamePlayed.SetDateEnd(str[34]);
+        gamePlayed.SetTimeEnd(str[35]);
+        gamePlayed.SetDateStart(str[36]);
+        gamePlayed.SetTimeStart(str[37]);
         game.gameDurationMinutes = int.Parse(str[38]);
         gamePlayed.SetPlayer(new Player(str[39], str[41], str[40]));
         gamePlayed.SetGameNumber(gameNumber);
@@ -312,10 +312,10 @@ public class Game
 
         gamePlayed = new GamePlayed();
 
-        gamePlayed.SetTimeStart(str[63]);
-        gamePlayed.SetDateStart(str[64]);
-        gamePlayed.SetTimeEnd(str[65]);
-        gamePlayed.SetDateEnd(str[66]);
+        gamePlayed.SetDateEnd(str[63]);
+        gamePlayed.SetTimeEnd(str[64]);
+        gamePlayed.SetDateStart(str[65]);
+        gamePlayed.SetTimeStart(str[66]);
         game.gameDurationMinutes = int.Parse(str[67]);
         gamePlayed.SetPlayer(new Player(str[68], str[70], str[69]));
         gamePlayed.SetGameNumber(gameNumber);
@@ -342,10 +342,10 @@ public class Game
 
         gamePlayed = new GamePlayed();
 
-        gamePlayed.SetTimeStart(str[92]);
-        gamePlayed.SetDateStart(str[93]);
-        gamePlayed.SetTimeEnd(str[94]);
-        gamePlayed.SetDateEnd(str[95]);
+        gamePlayed.SetDateEnd(str[92]);
+        gamePlayed.SetTimeEnd(str[93]);
+        gamePlayed.SetDateStart(str[94]);
+        gamePlayed.SetTimeStart(str[95]);
         game.gameDurationMinutes = int.Parse(str[96]);
         gamePlayed.SetPlayer(new Player(str[97], str[99], str[98]));
         gamePlayed.SetGameNumber(gameNumber);
@@ -380,10 +380,10 @@ public class Game
         // The first line must be "GAME <n>", since the loader reads the number after the first
         // space.
         game = "GAME " + gameNumber + "\r\n";
-        game += dateStart + "\r\n";
         game += timeStart + "\r\n";
-        game += dateEnd + "\r\n";
+        game += dateStart + "\r\n";
         game += timeEnd + "\r\n";
+        game += dateEnd + "\r\n";
         //Game_Info_End
         for (int i = 0; i < this.GamesPlayed.Count; i++)
         {

@@ -37,10 +37,10 @@ public class GamePlayed
     public GamePlayed()
     {
         DateTime timeStamp = DateTime.Now;
-        this.dateStart = "" + timeStamp.Hour + ":" + timeStamp.Minute;
-        this.timeStart = "" + timeStamp.Year + "." + timeStamp.Month + "." + timeStamp.Day;
-        this.dateEnd = "" + timeStamp.Hour + ":" + timeStamp.Minute;
-        this.timeEnd = "" + timeStamp.Year + "." + timeStamp.Month + "." + timeStamp.Day;
+        this.timeStart = "" + timeStamp.Hour + ":" + timeStamp.Minute;
+        this.dateStart = "" + timeStamp.Year + "." + timeStamp.Month + "." + timeStamp.Day;
+        this.timeEnd = "" + timeStamp.Hour + ":" + timeStamp.Minute;
+        this.dateEnd = "" + timeStamp.Year + "." + timeStamp.Month + "." + timeStamp.Day;
         this.player = new Player();
         this.gameNumber = 0;
         this.grizzlyPoints = 0;

@@ -38,6 +38,9 @@ public class SavedGamesTests : SceneTest
         Assert.Equal("12", Label(Sheet.btn_cone_02));
         Assert.Equal("0", Label(Sheet.btn_water_02_plus));
         Assert.Equal("12", Sheet.txt_sum_02.text);
+
+        Run("Entry_results inputField_numberOfGame = 5", "Entry_results Load_values");
+        Assert.Equal("Bob", Label(Sheet.btn_name_02));
     }
 
     [Fact]
@@ -83,11 +86,15 @@ public class SavedGamesTests : SceneTest
             gamePlayed.SetWoodPoints(i);
             gamePlayed.SetWaterPlusPoints(2);
             gamePlayed.SetConePoints(1);
+            gamePlayed.CalculateGameDurationInMinutes();
             player.AddGamePlayed(gamePlayed);
             game.AddGamePlayed(gamePlayed);
         }
+        game.CalculateGameDurationInMinutes();
         Game loaded = game.GetGameFromString(game.CreateGameString(7).Split("\r\n"));
         Assert.Equal(7, loaded.GetGameNumber());
+        Assert.Equal(new[] { game.GetDateStart(), game.GetTimeStart(), game.GetDateEnd(), game.GetTimeEnd() },
+            new[] { loaded.GetDateStart(), loaded.GetTimeStart(), loaded.GetDateEnd(), loaded.GetTimeEnd() });
         for (int i = 0; i < 4; i++)
         {
             GamePlayed gamePlayed = loaded.GetGamePlayed()[i];
@@ -95,6 +102,9 @@ public class SavedGamesTests : SceneTest
             Assert.Equal(i + 3, gamePlayed.GetSalmonPoints());
             Assert.Equal(2, gamePlayed.GetWaterPlusPoints());
             Assert.Equal(i + 3 + i + 2 + 1, gamePlayed.GetTotalPoints());
+            GamePlayed saved = game.GetGamePlayed()[i];
+            Assert.Equal(new[] { saved.GetDateStart(), saved.GetTimeStart(), saved.GetDateEnd(), saved.GetTimeEnd() },
+                new[] { gamePlayed.GetDateStart(), gamePlayed.GetTimeStart(), gamePlayed.GetDateEnd(), gamePlayed.GetTimeEnd() });
         }
     }
 
