@@ -56,9 +56,9 @@ public class Game
     }
     public void CalculateGameDurationInMinutes()
     {
-        int days = 0;
-        int months = 0;
         int years = 0;
+        int months = 0;
+        int days = 0;
         int hours = 0;
         int minutes = 0;
         int duration = 0;
@@ -68,15 +68,15 @@ public class Game
         String[] t_s = this.timeStart.Split(":");
         String[] t_e = this.timeEnd.Split(":");
 
-        days = int.Parse(d_e[0]) - int.Parse(d_s[0]);
+        years = int.Parse(d_e[0]) - int.Parse(d_s[0]);
         months = int.Parse(d_e[1]) - int.Parse(d_s[1]);
-        years = int.Parse(d_e[2]) - int.Parse(d_s[2]);
+        days = int.Parse(d_e[2]) - int.Parse(d_s[2]);
         hours = int.Parse(t_e[0]) - int.Parse(t_s[0]);
         minutes = int.Parse(t_e[1]) - int.Parse(t_s[1]);
 
-        duration = days * 365 * 24 * 60;
+        duration = years * 365 * 24 * 60;
         duration += months * 30 * 24 * 60;
-        duration += years * 24 * 60;
+        duration += days * 24 * 60;
         duration += hours * 60;
         duration += minutes;
         this.gameDurationMinutes = duration;
