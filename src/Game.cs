@@ -117,7 +117,6 @@ public class Game
     /// </summary>
     public Player GetBestPlayer(List<Player> players)
     {
-        Player p = new Player();
         int max = -1;
         int index = -1;
         for (int i = 0; i < players.Count; i++)
@@ -137,7 +136,6 @@ public class Game
     /// </summary>
     public Player GetBestPlayer()
     {
-        Player p = new Player();
         int max = 0;
         int index = -1;
         for (int i = 0; i < this.GamesPlayed.Count; i++)
