@@ -1370,7 +1370,7 @@ public class Entry_results : MonoBehaviour
         // are empty only after ErrasePlayerData.
         for (int j = 0; j < txts.Count; j++)
         {
-            if (txts[j].GetComponent<TMP_Text>().text.Length == 0)
+            if (txts[j].text.Length == 0)
             {
                 result = false;
                 break;
@@ -1387,7 +1387,7 @@ public class Entry_results : MonoBehaviour
         }
         for (int j = 0; j < txts.Count; j++)
         {
-            if (txts[j].GetComponent<TMP_Text>().text.Length > 0)
+            if (txts[j].text.Length > 0)
             {
                 result2 = false;
                 break;
@@ -1417,7 +1417,7 @@ public class Entry_results : MonoBehaviour
             }
             for (int j = 0; j < texts_player01.Count; j++)
             {
-                texts_player01[j].GetComponent<TMP_Text>().text = "";
+                texts_player01[j].text = "";
             }
             return;
         }
@@ -1429,7 +1429,7 @@ public class Entry_results : MonoBehaviour
             }
             for (int j = 0; j < texts_player02.Count; j++)
             {
-                texts_player02[j].GetComponent<TMP_Text>().text = "";
+                texts_player02[j].text = "";
             }
             return;
         }
@@ -1441,7 +1441,7 @@ public class Entry_results : MonoBehaviour
             }
             for (int j = 0; j < texts_player03.Count; j++)
             {
-                texts_player03[j].GetComponent<TMP_Text>().text = "";
+                texts_player03[j].text = "";
             }
             return;
         }
@@ -1453,7 +1453,7 @@ public class Entry_results : MonoBehaviour
             }
             for (int j = 0; j < texts_player04.Count; j++)
             {
-                texts_player04[j].GetComponent<TMP_Text>().text = "";
+                texts_player04[j].text = "";
             }
         }
     }
