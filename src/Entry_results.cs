@@ -1355,14 +1355,14 @@ public class Entry_results : MonoBehaviour
     //metoda pro kontrolu vyplneni hraca. vstupem je seznam buttonu pro jednotlive zadavane hodnoty a seznam textu obsahujici ostatni hodnoty (vysledky "TXT")    
     private bool CheckIfPlayerFilled(List<Button> btns, List<TMP_Text> txts)
     {
-        bool result = true; //promenna pro kontrolu vyplneni hraca v butonech
-        bool result2 = true;    //promenna pro kontrolu nevyplneni pole v butonech.
+        bool allFilled = true; //promenna pro kontrolu vyplneni hraca v butonech
+        bool allEmpty = true;    //promenna pro kontrolu nevyplneni pole v butonech.
 
         for (int i = 0; i < btns.Count; i++)
         {
             if (btns[i].GetComponentInChildren<TMP_Text>().text.Length == 0)
             {
-                result = false;
+                allFilled = false;
                 break;
             }
         }
@@ -1372,7 +1372,7 @@ public class Entry_results : MonoBehaviour
         {
             if (txts[j].text.Length == 0)
             {
-                result = false;
+                allFilled = false;
                 break;
             }
         }
@@ -1381,7 +1381,7 @@ public class Entry_results : MonoBehaviour
         {
             if (btns[i].GetComponentInChildren<TMP_Text>().text.Length > 0)
             {
-                result2 = false;
+                allEmpty = false;
                 break;
             }
         }
@@ -1389,14 +1389,14 @@ public class Entry_results : MonoBehaviour
         {
             if (txts[j].text.Length > 0)
             {
-                result2 = false;
+                allEmpty = false;
                 break;
             }
         }
 
         // This is an exclusive or. Both flags can be true only when both lists are empty, and that
         // case returns false.
-        if ((result && !result2) || (!result && result2))
+        if ((allFilled && !allEmpty) || (!allFilled && allEmpty))
         {
             return true;
         }
