@@ -1140,149 +1140,149 @@ public class Entry_results : MonoBehaviour
             pl_01.SetNickname(btn_name_01.GetComponentInChildren<TMP_Text>().text);
             // Each player gets a new GamePlayed. The same start fields are shared by all four,
             // while name and scores come from that player's own labels.
-            GamePlayed gm_01 = new GamePlayed();
+            GamePlayed gamePlayed = new GamePlayed();
 
             //ziskat datum a cas ukonceni
-            gm_01.SetTimeStart(timeStart);
-            gm_01.SetDateStart(dateStart);
+            gamePlayed.SetTimeStart(timeStart);
+            gamePlayed.SetDateStart(dateStart);
             // DateTime.Now is read again for each player. If a minute boundary falls between
             // players, their end times can differ by one minute.
             dateAndTime = DateTime.Now;
-            gm_01.SetTimeEnd(dateAndTime.Hour.ToString() + ":" + dateAndTime.Minute.ToString());
-            gm_01.SetDateEnd(dateAndTime.Year.ToString() + "." + dateAndTime.Month.ToString() + "." + dateAndTime.Day.ToString());
+            gamePlayed.SetTimeEnd(dateAndTime.Hour.ToString() + ":" + dateAndTime.Minute.ToString());
+            gamePlayed.SetDateEnd(dateAndTime.Year.ToString() + "." + dateAndTime.Month.ToString() + "." + dateAndTime.Day.ToString());
             //vypocti delku hry: (mozno udelat az v panelu summary)
-            gm_01.CalculateGameDurationInMinutes();
+            gamePlayed.CalculateGameDurationInMinutes();
 
             // The raw label text is handed over. For a player left fully empty, these are empty
             // strings.
-            gm_01.SetGrizzlyPoints(btn_grizzly_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWapityPoints(btn_wapity_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSalmonPoints(btn_salmon_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetBuzzardPoints(btn_buzzard_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetFoxPoints(btn_fox_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetMountainPoints(btn_mountain_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetMountainPlusPoints(btn_mountain_01_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWoodPoints(btn_wood_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWoodPlusPoints(btn_wood_01_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSavanaPoints(btn_savana_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSavanaPlusPoints(btn_savana_01_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetGrassPoints(btn_grass_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetGrassPlusPoints(btn_grass_01_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWaterPoints(btn_water_01.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWaterPlusPoints(btn_water_01_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetConePoints(btn_cone_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetGrizzlyPoints(btn_grizzly_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWapityPoints(btn_wapity_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSalmonPoints(btn_salmon_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetBuzzardPoints(btn_buzzard_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetFoxPoints(btn_fox_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetMountainPoints(btn_mountain_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetMountainPlusPoints(btn_mountain_01_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWoodPoints(btn_wood_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWoodPlusPoints(btn_wood_01_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSavanaPoints(btn_savana_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSavanaPlusPoints(btn_savana_01_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetGrassPoints(btn_grass_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetGrassPlusPoints(btn_grass_01_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWaterPoints(btn_water_01.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWaterPlusPoints(btn_water_01_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetConePoints(btn_cone_01.GetComponentInChildren<TMP_Text>().text);
             // The same GamePlayed object is added to both the player and the game.
-            pl_01.AddGamePlayed(gm_01);
+            pl_01.AddGamePlayed(gamePlayed);
 
             //pro gm dat odehranou hru:
-            gm.AddGamePlayed(gm_01);
+            gm.AddGamePlayed(gamePlayed);
 
             //pro hrace 2
             Player pl_02 = new Player();
             pl_02.SetNickname(btn_name_02.GetComponentInChildren<TMP_Text>().text);
             // The variable is reused, but a new object is made for each player, so the entries
             // already added are not overwritten.
-            gm_01 = new GamePlayed();
+            gamePlayed = new GamePlayed();
 
             //ziskat datum a cas ukonceni
-            gm_01.SetTimeStart(timeStart);
-            gm_01.SetDateStart(dateStart);
+            gamePlayed.SetTimeStart(timeStart);
+            gamePlayed.SetDateStart(dateStart);
             dateAndTime = DateTime.Now;
-            gm_01.SetTimeEnd(dateAndTime.Hour.ToString() + ":" + dateAndTime.Minute.ToString());
-            gm_01.SetDateEnd(dateAndTime.Year.ToString() + "." + dateAndTime.Month.ToString() + "." + dateAndTime.Day.ToString());
+            gamePlayed.SetTimeEnd(dateAndTime.Hour.ToString() + ":" + dateAndTime.Minute.ToString());
+            gamePlayed.SetDateEnd(dateAndTime.Year.ToString() + "." + dateAndTime.Month.ToString() + "." + dateAndTime.Day.ToString());
             //vypocti delku hry: (mozno udelat az v panelu summary)
-            gm_01.CalculateGameDurationInMinutes();
+            gamePlayed.CalculateGameDurationInMinutes();
 
-            gm_01.SetGrizzlyPoints(btn_grizzly_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWapityPoints(btn_wapity_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSalmonPoints(btn_salmon_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetBuzzardPoints(btn_buzzard_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetFoxPoints(btn_fox_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetMountainPoints(btn_mountain_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetMountainPlusPoints(btn_mountain_02_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWoodPoints(btn_wood_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWoodPlusPoints(btn_wood_02_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSavanaPoints(btn_savana_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSavanaPlusPoints(btn_savana_02_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetGrassPoints(btn_grass_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetGrassPlusPoints(btn_grass_02_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWaterPoints(btn_water_02.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWaterPlusPoints(btn_water_02_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetConePoints(btn_cone_02.GetComponentInChildren<TMP_Text>().text);
-            pl_02.AddGamePlayed(gm_01);
+            gamePlayed.SetGrizzlyPoints(btn_grizzly_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWapityPoints(btn_wapity_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSalmonPoints(btn_salmon_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetBuzzardPoints(btn_buzzard_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetFoxPoints(btn_fox_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetMountainPoints(btn_mountain_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetMountainPlusPoints(btn_mountain_02_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWoodPoints(btn_wood_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWoodPlusPoints(btn_wood_02_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSavanaPoints(btn_savana_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSavanaPlusPoints(btn_savana_02_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetGrassPoints(btn_grass_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetGrassPlusPoints(btn_grass_02_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWaterPoints(btn_water_02.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWaterPlusPoints(btn_water_02_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetConePoints(btn_cone_02.GetComponentInChildren<TMP_Text>().text);
+            pl_02.AddGamePlayed(gamePlayed);
 
             //pro gm dat odehranou hru
-            gm.AddGamePlayed(gm_01);
+            gm.AddGamePlayed(gamePlayed);
 
             //pro hrace 3
             Player pl_03 = new Player();
             pl_03.SetNickname(btn_name_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01 = new GamePlayed();
+            gamePlayed = new GamePlayed();
 
             //ziskat datum a cas ukonceni
-            gm_01.SetTimeStart(timeStart);
-            gm_01.SetDateStart(dateStart);
+            gamePlayed.SetTimeStart(timeStart);
+            gamePlayed.SetDateStart(dateStart);
             dateAndTime = DateTime.Now;
-            gm_01.SetTimeEnd(dateAndTime.Hour.ToString() + ":" + dateAndTime.Minute.ToString());
-            gm_01.SetDateEnd(dateAndTime.Year.ToString() + "." + dateAndTime.Month.ToString() + "." + dateAndTime.Day.ToString());
+            gamePlayed.SetTimeEnd(dateAndTime.Hour.ToString() + ":" + dateAndTime.Minute.ToString());
+            gamePlayed.SetDateEnd(dateAndTime.Year.ToString() + "." + dateAndTime.Month.ToString() + "." + dateAndTime.Day.ToString());
             //vypocti delku hry: (mozno udelat az v panelu summary)
-            gm_01.CalculateGameDurationInMinutes();
+            gamePlayed.CalculateGameDurationInMinutes();
 
-            gm_01.SetGrizzlyPoints(btn_grizzly_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWapityPoints(btn_wapity_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSalmonPoints(btn_salmon_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetBuzzardPoints(btn_buzzard_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetFoxPoints(btn_fox_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetMountainPoints(btn_mountain_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetMountainPlusPoints(btn_mountain_03_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWoodPoints(btn_wood_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWoodPlusPoints(btn_wood_03_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSavanaPoints(btn_savana_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSavanaPlusPoints(btn_savana_03_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetGrassPoints(btn_grass_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetGrassPlusPoints(btn_grass_03_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWaterPoints(btn_water_03.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWaterPlusPoints(btn_water_03_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetConePoints(btn_cone_03.GetComponentInChildren<TMP_Text>().text);
-            pl_03.AddGamePlayed(gm_01);
+            gamePlayed.SetGrizzlyPoints(btn_grizzly_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWapityPoints(btn_wapity_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSalmonPoints(btn_salmon_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetBuzzardPoints(btn_buzzard_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetFoxPoints(btn_fox_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetMountainPoints(btn_mountain_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetMountainPlusPoints(btn_mountain_03_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWoodPoints(btn_wood_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWoodPlusPoints(btn_wood_03_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSavanaPoints(btn_savana_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSavanaPlusPoints(btn_savana_03_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetGrassPoints(btn_grass_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetGrassPlusPoints(btn_grass_03_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWaterPoints(btn_water_03.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWaterPlusPoints(btn_water_03_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetConePoints(btn_cone_03.GetComponentInChildren<TMP_Text>().text);
+            pl_03.AddGamePlayed(gamePlayed);
 
             //pro gm dat odehranou hru:
-            gm.AddGamePlayed(gm_01);
+            gm.AddGamePlayed(gamePlayed);
 
             //pro hrace 4
             Player pl_04 = new Player();
             pl_04.SetNickname(btn_name_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01 = new GamePlayed();
+            gamePlayed = new GamePlayed();
 
             //ziskat datum a cas ukonceni
-            gm_01.SetTimeStart(timeStart);
-            gm_01.SetDateStart(dateStart);
+            gamePlayed.SetTimeStart(timeStart);
+            gamePlayed.SetDateStart(dateStart);
             dateAndTime = DateTime.Now;
-            gm_01.SetTimeEnd(dateAndTime.Hour.ToString() + ":" + dateAndTime.Minute.ToString());
-            gm_01.SetDateEnd(dateAndTime.Year.ToString() + "." + dateAndTime.Month.ToString() + "." + dateAndTime.Day.ToString());
+            gamePlayed.SetTimeEnd(dateAndTime.Hour.ToString() + ":" + dateAndTime.Minute.ToString());
+            gamePlayed.SetDateEnd(dateAndTime.Year.ToString() + "." + dateAndTime.Month.ToString() + "." + dateAndTime.Day.ToString());
             //vypocti delku hry: (mozno udelat az v panelu summary)
-            gm_01.CalculateGameDurationInMinutes();
+            gamePlayed.CalculateGameDurationInMinutes();
 
-            gm_01.SetGrizzlyPoints(btn_grizzly_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWapityPoints(btn_wapity_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSalmonPoints(btn_salmon_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetBuzzardPoints(btn_buzzard_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetFoxPoints(btn_fox_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetMountainPoints(btn_mountain_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetMountainPlusPoints(btn_mountain_04_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWoodPoints(btn_wood_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWoodPlusPoints(btn_wood_04_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSavanaPoints(btn_savana_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetSavanaPlusPoints(btn_savana_04_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetGrassPoints(btn_grass_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetGrassPlusPoints(btn_grass_04_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWaterPoints(btn_water_04.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetWaterPlusPoints(btn_water_04_plus.GetComponentInChildren<TMP_Text>().text);
-            gm_01.SetConePoints(btn_cone_04.GetComponentInChildren<TMP_Text>().text);
-            pl_04.AddGamePlayed(gm_01);
+            gamePlayed.SetGrizzlyPoints(btn_grizzly_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWapityPoints(btn_wapity_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSalmonPoints(btn_salmon_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetBuzzardPoints(btn_buzzard_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetFoxPoints(btn_fox_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetMountainPoints(btn_mountain_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetMountainPlusPoints(btn_mountain_04_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWoodPoints(btn_wood_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWoodPlusPoints(btn_wood_04_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSavanaPoints(btn_savana_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetSavanaPlusPoints(btn_savana_04_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetGrassPoints(btn_grass_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetGrassPlusPoints(btn_grass_04_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWaterPoints(btn_water_04.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetWaterPlusPoints(btn_water_04_plus.GetComponentInChildren<TMP_Text>().text);
+            gamePlayed.SetConePoints(btn_cone_04.GetComponentInChildren<TMP_Text>().text);
+            pl_04.AddGamePlayed(gamePlayed);
 
             //pro gm dat odehranou hru
-            gm.AddGamePlayed(gm_01);
+            gm.AddGamePlayed(gamePlayed);
 
             //pro gm ulozit hru
             gm.Save();
